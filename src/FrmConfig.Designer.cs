@@ -101,6 +101,7 @@ namespace CodeLibrary
             this.btnScan.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnScan.TabIndex = 4;
             this.btnScan.Text = "浏览";
+            this.btnScan.Click += new System.EventHandler(this.btnScan_Click);
             // 
             // lblDataBasePath
             // 

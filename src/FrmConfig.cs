@@ -2,7 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using CodeLibrary.Utilities.ConfigManager;
+using CodeLibrary.Utilities;
+using static CodeLibrary.Utilities.ConfigManager;
 
 namespace CodeLibrary
 {
@@ -89,6 +90,21 @@ namespace CodeLibrary
         private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// Chooses the default database folder; the path box itself is read-only.
+        /// </summary>
+        private void btnScan_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.SelectedPath = this.txtDataBasePath.Text;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.txtDataBasePath.Text = dialog.SelectedPath;
+                }
+            }
         }
 
         /// <summary>

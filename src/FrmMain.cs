@@ -1814,6 +1814,7 @@ namespace CodeLibrary
             mnuClose.Click += new EventHandler(textTabControl.CloseCurrentTab);
             mnuSave.Click += new EventHandler(textTabControl.SaveCurrtentTabContent);
             mnuSaveAll.Click += new EventHandler(textTabControl.SaveAllTabContent);
+            mnuSaveAs.Click += new EventHandler(textTabControl.SaveAsCurrentTabContent);
             mnuPrint.Click += new EventHandler(textTabControl.PrintCurrentTabContent);
 
             //绑定“节点树”右键菜单事件
