@@ -18,7 +18,6 @@ namespace CodeLibrary {
         private ButtonX btnUnlock;
         private ButtonX btnExit;
         private bool unlocked;
-        private bool exiting;
         #endregion
 
         public FrmLock() {
@@ -38,13 +37,13 @@ namespace CodeLibrary {
         }
 
         private void btnExit_Click(object sender, EventArgs e) {
-            exiting = true;
-            System.Windows.Forms.Application.Exit();
+            // 锁定窗体可能在主窗体的消息循环之内，直接结束程序
+            Environment.Exit(0);
         }
 
         private void FrmLock_FormClosing(object sender, FormClosingEventArgs e) {
             // 未解锁时只能退出程序
-            e.Cancel = !unlocked && !exiting;
+            e.Cancel = !unlocked;
         }
         #endregion
 

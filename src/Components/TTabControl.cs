@@ -122,7 +122,9 @@ namespace CodeLibrary.Components
         #region 保存、打印和备注
         public void SaveCurrtentTabContent(object sender, EventArgs e)
         {
-            if (CurrentTab != null) CurrentTab.TabContent.Save();
+            if (CurrentTab == null) return;
+            CurrentTab.TabContent.Save();
+            ShowStatus();
         }
 
         public void SaveAllTabContent(object sender, EventArgs e)
@@ -131,6 +133,7 @@ namespace CodeLibrary.Components
             {
                 tab.TabContent.Save();
             }
+            ShowStatus();
         }
 
         public void SaveAsCurrentTabContent(object sender, EventArgs e)
@@ -150,7 +153,7 @@ namespace CodeLibrary.Components
         /// </summary>
         public void SaveCurrentTabContentAs(string fileName)
         {
-            File.WriteAllText(fileName, CurrentTab.TabContent.Editor.Text, Encoding.UTF8);
+            File.WriteAllText(fileName, CurrentTab.TabContent.Editor.Text);
         }
 
         public void PrintCurrentTabContent(object sender, EventArgs e)
@@ -225,7 +228,7 @@ namespace CodeLibrary.Components
                 form.Controls.Add(btnSubmit);
                 form.Text = "备注 - " + tab.Text;
                 form.ClientSize = new Size(360, 240);
-                form.StartPosition = FormStartPosition.CenterParent;
+                form.StartPosition = FormStartPosition.CenterScreen;
                 form.EnableGlass = false;
                 if (form.ShowDialog() == DialogResult.OK) tab.Node.Comment = txtComment.Text;
             }
