@@ -144,16 +144,8 @@ namespace CodeLibrary.Components
                 dialog.Title = "另存为";
                 dialog.Filter = "所有文件(*.*)|*.*";
                 dialog.FileName = CurrentTab.Text;
-                if (dialog.ShowDialog() == DialogResult.OK) SaveCurrentTabContentAs(dialog.FileName);
+                if (dialog.ShowDialog() == DialogResult.OK) File.WriteAllText(dialog.FileName, CurrentTab.TabContent.Editor.Text);
             }
-        }
-
-        /// <summary>
-        /// 将当前卡片的文本写入文件
-        /// </summary>
-        public void SaveCurrentTabContentAs(string fileName)
-        {
-            File.WriteAllText(fileName, CurrentTab.TabContent.Editor.Text);
         }
 
         public void PrintCurrentTabContent(object sender, EventArgs e)

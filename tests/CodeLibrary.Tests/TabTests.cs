@@ -105,7 +105,7 @@ namespace CodeLibrary.Tests
         {
             Open("A");
             string path = TestHelper.TempFile("a.cs");
-            tabs.SaveCurrentTabContentAs(path);
+            TestHelper.Answer(() => tabs.SaveAsCurrentTabContent(null, null), onDialog: TestHelper.PickFile(path));
             Assert.Equal("alpha", File.ReadAllText(path));
         }
 

@@ -68,6 +68,25 @@ namespace CodeLibrary.Tests
             return new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Flatten));
         }
 
+        private static IEnumerable<Control> Flatten(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Flatten(child)));
+        }
+
+        /// <summary>
+        /// Answers Mono's open or save file dialog with a path: its file name box is the last plain
+        /// ComboBox.
+        /// </summary>
+        public static Action<Form> PickFile(string path)
+        {
+            return dialog =>
+            {
+                List<Control> controls = Flatten(dialog).ToList();
+                controls.Last(control => control.GetType() == typeof(ComboBox)).Text = path;
+                controls.OfType<Button>().First(button => button.Text == "Save" || button.Text == "Open").PerformClick();
+            };
+        }
+
         /// <summary>
         /// Starts with no remembered databases and the default settings file removed.
         /// </summary>

@@ -59,9 +59,10 @@ namespace CodeLibrary.Tests
         public void NewDataBaseIsCreatedAddedAndRemembered()
         {
             string path = TestHelper.TempFile("new.db");
-            TRootNode rNode = tree.AddDataBase(path, true);
+            TestHelper.Answer(() => tree.NewDataBaseNode(null, null), onDialog: TestHelper.PickFile(path));
 
-            Assert.Same(rNode, tree.SelectedNode);
+            TRootNode rNode = Assert.IsType<TRootNode>(tree.SelectedNode);
+            Assert.Equal(path, rNode.DataBasePath);
             Assert.Equal("new", rNode.Text);
             Assert.Equal(0L, rNode.ExecuteScalar("SELECT COUNT(*) FROM CodeNode"));
             Assert.Equal(new[] { path }, ConfigManager.ConfigVariable.DataBases);
@@ -74,10 +75,10 @@ namespace CodeLibrary.Tests
         public void ImportAddsAnExistingDataBaseOnlyOnce()
         {
             TRootNode made = TestHelper.MakeDataBase();
-            TRootNode rNode = tree.AddDataBase(made.DataBasePath, false);
-            Assert.NotNull(TestHelper.Find(rNode, "A"));
+            TestHelper.Answer(() => tree.RestoreDataBaseNode(null, null), onDialog: TestHelper.PickFile(made.DataBasePath));
+            Assert.NotNull(TestHelper.Find(tree.Nodes[0], "A"));
 
-            List<string> messages = TestHelper.Answer(() => Assert.Null(tree.AddDataBase(made.DataBasePath, false)));
+            List<string> messages = TestHelper.Answer(() => tree.RestoreDataBaseNode(null, null), onDialog: TestHelper.PickFile(made.DataBasePath));
             Assert.Equal(new[] { "该数据库已经打开!" }, messages);
             Assert.Single(tree.Nodes.Cast<TreeNode>());
             Assert.Single(ConfigManager.ConfigVariable.DataBases);
@@ -103,10 +104,18 @@ namespace CodeLibrary.Tests
         }
 
         [Fact]
-        public void BackupWithNoDataBaseSelectedIsRefused()
+        public void BackupCopiesTheSelectedDataBaseAndNeedsASelection()
         {
             List<string> messages = TestHelper.Answer(() => tree.BackupDataBaseNode(null, null));
-            Assert.Equal(new[] { "请先选择数据库!" }, messages);
+            TRootNode rNode = tree.AddDataBase(TestHelper.MakeDataBase().DataBasePath, false);
+            tree.SelectedNode = TestHelper.Find(rNode, "A");
+            string path = TestHelper.TempFile("backup.db");
+            messages.AddRange(TestHelper.Answer(() => tree.BackupDataBaseNode(null, null), onDialog: TestHelper.PickFile(path)));
+
+            Assert.Equal(new[] { "请先选择数据库!", "备份成功!" }, messages);
+            TRootNode backup = new TRootNode(path);
+            backup.LoadNodes();
+            Assert.Equal("alpha", TestHelper.Find(backup, "A").Content);
         }
 
         [Fact]
