@@ -78,52 +78,44 @@ namespace CodeLibrary.Components
         #endregion
 
         #region 数据库操作
-        private SqliteCommand CreateCommand(SqliteConnection connection, string sql, object[] values)
-        {
-            SqliteCommand command = new SqliteCommand(sql, connection);
-            for (int i = 0; i < values.Length; i++)
-            {
-                command.Parameters.AddWithValue("@p" + i, values[i]);
-            }
-            return command;
-        }
-
         /// <summary>
-        /// 执行SQL语句，参数依次为@p0、@p1……
+        /// 打开数据库，以@p0、@p1……为参数执行SQL语句
         /// </summary>
-        public int ExecuteNonQuery(string sql, params object[] values)
+        private T Execute<T>(string sql, object[] values, Func<SqliteCommand, T> run)
         {
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + DataBasePath))
             {
                 connection.Open();
-                return CreateCommand(connection, sql, values).ExecuteNonQuery();
+                SqliteCommand command = new SqliteCommand(sql, connection);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                return run(command);
             }
         }
 
+        public int ExecuteNonQuery(string sql, params object[] values)
+        {
+            return Execute(sql, values, command => command.ExecuteNonQuery());
+        }
+
         /// <summary>
-        /// 执行SQL语句并返回第一行第一列
+        /// 返回第一行第一列
         /// </summary>
         public object ExecuteScalar(string sql, params object[] values)
         {
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + DataBasePath))
-            {
-                connection.Open();
-                return CreateCommand(connection, sql, values).ExecuteScalar();
-            }
+            return Execute(sql, values, command => command.ExecuteScalar());
         }
 
-        /// <summary>
-        /// 执行查询并返回结果表
-        /// </summary>
         public DataTable ExecuteQuery(string sql, params object[] values)
         {
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + DataBasePath))
+            return Execute(sql, values, command =>
             {
-                connection.Open();
                 DataTable table = new DataTable();
-                new SqliteDataAdapter(CreateCommand(connection, sql, values)).Fill(table);
+                new SqliteDataAdapter(command).Fill(table);
                 return table;
-            }
+            });
         }
         #endregion
     }

@@ -36,6 +36,23 @@ namespace DevComponents.DotNetBar
                      ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
         }
 
+        /// <summary>Shows, of the owner's pages, only the one that belongs to the selected tab.</summary>
+        internal void ShowPage(Func<Control, bool> isSelectedPage)
+        {
+            foreach (Control c in Parent.Controls)
+            {
+                if (c != this) c.Visible = isSelectedPage(c);
+            }
+            Invalidate();
+        }
+
+        /// <summary>A page added to the owner fills the area beside the strip.</summary>
+        internal void AddPage(Control page)
+        {
+            page.Dock = DockStyle.Fill;
+            SendToBack(); // the strip docks first, the pages fill the rest
+        }
+
         private List<Rectangle> TabBounds()
         {
             List<Rectangle> list = new List<Rectangle>();
@@ -164,21 +181,15 @@ namespace DevComponents.DotNetBar
         /// <summary>Only the selected tab's panel is shown.</summary>
         internal void UpdatePanels()
         {
-            foreach (Control c in Controls)
-            {
-                if (c == strip) continue;
-                SuperTabControlPanel panel = c as SuperTabControlPanel;
-                c.Visible = selected != null && (selected.AttachedControl == c || (panel != null && panel.TabItem == selected));
-            }
-            strip.Invalidate();
+            strip.ShowPage(c => selected != null &&
+                (selected.AttachedControl == c || (c is SuperTabControlPanel && ((SuperTabControlPanel)c).TabItem == selected)));
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
             if (e.Control == strip) return;
-            e.Control.Dock = DockStyle.Fill;
-            strip.SendToBack(); // the strip docks first, the panels fill the rest
+            strip.AddPage(e.Control);
             UpdatePanels();
         }
 
@@ -314,21 +325,15 @@ namespace DevComponents.DotNetBar
         internal void UpdatePanels()
         {
             TabItem tab = selectedIndex >= 0 && selectedIndex < Tabs.Count ? Tabs[selectedIndex] : null;
-            foreach (Control c in Controls)
-            {
-                if (c == strip) continue;
-                TabControlPanel panel = c as TabControlPanel;
-                c.Visible = tab != null && (tab.AttachedControl == c || (panel != null && panel.TabItem == tab));
-            }
-            strip.Invalidate();
+            strip.ShowPage(c => tab != null &&
+                (tab.AttachedControl == c || (c is TabControlPanel && ((TabControlPanel)c).TabItem == tab)));
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
             if (e.Control == strip) return;
-            e.Control.Dock = DockStyle.Fill;
-            strip.SendToBack();
+            strip.AddPage(e.Control);
             UpdatePanels();
         }
 
