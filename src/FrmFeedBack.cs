@@ -40,7 +40,11 @@ namespace CodeLibrary {
                 TMessageBox.ShowMBInfo("反馈内容不能为空!");
                 return;
             }
-            Process.Start(MailLink);
+            // Mono's shell-execute never runs xdg-open: on Unix the link is handed to it directly.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + MailLink + "\"");
+            else
+                Process.Start(MailLink);
             this.Close();
         }
 

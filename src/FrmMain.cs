@@ -1901,6 +1901,7 @@ namespace CodeLibrary
             {
                 FrmLock lockForm = new FrmLock();
                 lockForm.ShowDialog();
+                lockForm.Dispose();
             }
         }
 
@@ -1917,6 +1918,7 @@ namespace CodeLibrary
             //弹出新建窗口
             FrmNewFile frmNewFile = new FrmNewFile(nodeTree,imageList);
             frmNewFile.ShowDialog();
+            frmNewFile.Dispose();
         }
         #endregion
 
@@ -1972,6 +1974,7 @@ namespace CodeLibrary
         {
             FrmConfig frmConfig = new FrmConfig();
             frmConfig.ShowDialog();
+            frmConfig.Dispose();
         }
         #endregion
 
@@ -1991,6 +1994,7 @@ namespace CodeLibrary
             }
             FrmLock lockForm = new FrmLock();
             lockForm.ShowDialog();
+            lockForm.Dispose();
         }
         #endregion
 
@@ -2017,6 +2021,7 @@ namespace CodeLibrary
         {
             FrmAbout frmAbout = new FrmAbout();
             frmAbout.ShowDialog();
+            frmAbout.Dispose();
         }
         #endregion
 
@@ -2030,6 +2035,7 @@ namespace CodeLibrary
         {
             FrmFeedBack feedBackForm = new FrmFeedBack();
             feedBackForm.ShowDialog();
+            feedBackForm.Dispose();
         }
         #endregion
 
@@ -2049,7 +2055,11 @@ namespace CodeLibrary
             // prefix. Everything else is passed to the shell unchanged.
             if (target.IndexOf('@') != -1)
                 target = "mailto:" + target;
-            System.Diagnostics.Process.Start(target);
+            // Mono's shell-execute never runs xdg-open: on Unix the target is handed to it directly.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                System.Diagnostics.Process.Start(target);
         }
         #endregion
 

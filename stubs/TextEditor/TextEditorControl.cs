@@ -1,8 +1,11 @@
 // Stand-in for the ICSharpCode.TextEditor editor control: a RichTextBox with a
 // line-number margin, exposing only the members this project calls.
+// Undo and redo keep their own history of the box's text (Mono's RichTextBox keeps none
+// of typed text): a stack of earlier texts and one of undone texts.
 // Text rendering and syntax highlighting are not rebuilt; the Show* flags and
 // the highlighting name are only stored.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -19,6 +22,9 @@ namespace ICSharpCode.TextEditor
             DetectUrls = false
         };
         readonly LineNumberMargin margin;
+        readonly Stack<string> undoTexts = new Stack<string>(), redoTexts = new Stack<string>();
+        string lastText = "";
+        bool restoring;
 
         public TextEditorControl()
         {
@@ -26,13 +32,18 @@ namespace ICSharpCode.TextEditor
             Controls.Add(box);
             Controls.Add(margin); // added last, so docked first (left of the box)
             ActiveControl = box;
-            box.TextChanged += (s, e) => { margin.UpdateWidth(); OnTextChanged(e); };
+            box.TextChanged += (s, e) => { RecordChange(); margin.UpdateWidth(); OnTextChanged(e); };
         }
 
         public override string Text
         {
             get { return box.Text; }
-            set { box.Text = value ?? ""; box.ClearUndo(); }
+            set
+            {
+                Restore(value ?? "");
+                undoTexts.Clear();
+                redoTexts.Clear();
+            }
         }
 
         public override Font Font
@@ -61,8 +72,41 @@ namespace ICSharpCode.TextEditor
         public string HighlightingName { get; private set; }
         public void SetHighlighting(string name) { HighlightingName = name; }
 
-        public void Undo() { box.Undo(); }
-        public void Redo() { box.Redo(); }
+        public void Undo() { Step(undoTexts, redoTexts); }
+        public void Redo() { Step(redoTexts, undoTexts); }
+
+        // A change by the user: the text before it can be undone, and nothing can be redone.
+        void RecordChange()
+        {
+            if (restoring || box.Text == lastText) return;
+            undoTexts.Push(lastText);
+            redoTexts.Clear();
+            lastText = box.Text;
+        }
+
+        // Puts back the text on top of from, keeping the text shown on to.
+        void Step(Stack<string> from, Stack<string> to)
+        {
+            if (from.Count == 0) return;
+            to.Push(box.Text);
+            string text = from.Pop();
+            // the caret goes to the end of what differs from the text shown
+            int same = 0, after = 0;
+            while (same < text.Length && same < lastText.Length && text[same] == lastText[same]) same++;
+            while (after < text.Length - same && after < lastText.Length - same
+                && text[text.Length - 1 - after] == lastText[lastText.Length - 1 - after]) after++;
+            Restore(text);
+            box.Select(text.Length - after, 0);
+        }
+
+        void Restore(string text)
+        {
+            restoring = true;
+            box.Text = text;
+            restoring = false;
+            lastText = box.Text;
+        }
+
         public void Cut() { box.Cut(); }
         public void Copy() { box.Copy(); }
         public void Paste()

@@ -153,14 +153,35 @@ namespace CodeLibrary.Tests
             box.Select(5, 0);
             tabs.PasteCurrentTabContent(null, null);
             Assert.Equal("alphaalpha", a.TabContent.Editor.Text);
-            tabs.UndoCurrtentTabContent(null, null);
-            Assert.Equal("alpha", a.TabContent.Editor.Text);
-            tabs.RedoCurrtentTabContent(null, null);
-            Assert.Equal("alphaalpha", a.TabContent.Editor.Text);
             box.Select(0, 5);
             tabs.CutCurrentTabContent(null, null);
             Assert.Equal("alpha", a.TabContent.Editor.Text);
             Assert.Equal("alpha", Clipboard.GetText());
+        }
+
+        [Fact]
+        public void UndoAndRedoGoStepByStepThroughTypedText()
+        {
+            TTabItem a = Open("A");
+            TextBoxBase box = a.TabContent.Editor.Controls.OfType<TextBoxBase>().Single();
+            box.Select(5, 0);
+            foreach (char c in "abc\rdef") TestHelper.Type(box, c);
+            Assert.Equal("alphaabc\ndef", a.TabContent.Editor.Text);
+
+            tabs.UndoCurrtentTabContent(null, null);
+            Assert.Equal("alphaabc\nde", a.TabContent.Editor.Text);
+            for (int i = 0; i < 4; i++) tabs.UndoCurrtentTabContent(null, null);
+            Assert.Equal("alphaab", a.TabContent.Editor.Text);
+            tabs.RedoCurrtentTabContent(null, null);
+            Assert.Equal("alphaabc", a.TabContent.Editor.Text);
+
+            TestHelper.Type(box, 'x');
+            tabs.RedoCurrtentTabContent(null, null);
+            Assert.Equal("alphaabcx", a.TabContent.Editor.Text);
+            for (int i = 0; i < 10; i++) tabs.UndoCurrtentTabContent(null, null);
+            Assert.Equal("alpha", a.TabContent.Editor.Text);
+            tabs.SaveCurrtentTabContent(null, null);
+            Assert.Equal("alpha", Stored("A"));
         }
 
         [Fact]

@@ -88,6 +88,15 @@ namespace CodeLibrary.Tests
         }
 
         /// <summary>
+        /// Types one character into a text box as the keyboard does, through its WM_CHAR message.
+        /// </summary>
+        public static void Type(TextBoxBase box, char c)
+        {
+            object[] message = { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) };
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, message);
+        }
+
+        /// <summary>
         /// Starts with no remembered databases and the default settings file removed.
         /// </summary>
         public static void ResetConfig()
