@@ -21,6 +21,7 @@ namespace CodeLibrary
             {
                 cmbFontFamily.Items.Add(f.Name);
             }
+            ifc.Dispose();
 
             this.chkShowWelcomePage.Checked = ConfigVariable.ShowWelcomePage;
             this.chkAutoLock.Checked = ConfigVariable.AutoLock;

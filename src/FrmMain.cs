@@ -2149,6 +2149,7 @@ namespace CodeLibrary
                 {
                     cmbFontFamily.Items.Add(item.Name);
                 }
+                ifc.Dispose();
             }
             if (cmbFontSize.Items.Count == 0)
             {
