@@ -1933,9 +1933,8 @@ namespace CodeLibrary
             // Every item returned by THighLighting.GetLanChoiceItems is wired to this handler, so
             // each item must carry a Tag whose text is an integer. int.Parse throws on anything
             // else.
-            int num = int.Parse(((ButtonItem)sender).Tag.ToString());
-            // The second argument is 1 for code files here and 0 in btnNewFloder_Click.
-            nodeTree.NewNode(num,1);
+            int language = int.Parse(((ButtonItem)sender).Tag.ToString());
+            nodeTree.NewNode(language,emNodeType.File);
         }
         #endregion
 
@@ -1947,8 +1946,8 @@ namespace CodeLibrary
         /// <param name="e"></param>
         private void btnNewFloder_Click(object sender, EventArgs e)
         {
-            // New folder nodes always pass 1 and 0, whatever is selected in any language menu.
-            nodeTree.NewNode(1,0);
+            // New folder nodes always pass language 1, whatever is selected in any language menu.
+            nodeTree.NewNode(1,emNodeType.Floder);
         }
         #endregion
 

@@ -171,8 +171,8 @@ namespace CodeLibrary.Components
         /// 在选中的文件夹或数据库下新建节点，选中文件时建在其所在的文件夹下
         /// </summary>
         /// <param name="language">语言编号</param>
-        /// <param name="nodeType">节点类型，0为文件夹，1为文件</param>
-        public void NewNode(int language, int nodeType)
+        /// <param name="nodeType">节点类型</param>
+        public void NewNode(int language, emNodeType nodeType)
         {
             TreeNode parent = SelectedNode;
             if (parent == null)
@@ -182,7 +182,7 @@ namespace CodeLibrary.Components
             }
             if (parent is TNode && ((TNode)parent).NodeType == emNodeType.File) parent = parent.Parent;
             TNode node = new TNode();
-            node.NodeType = (emNodeType)nodeType;
+            node.NodeType = nodeType;
             node.Language = language;
             node.ImageIndex = node.NodeType == emNodeType.Floder ? 1 : 2;
             node.Text = node.NodeType == emNodeType.Floder ? "新建文件夹" : "新建文件";

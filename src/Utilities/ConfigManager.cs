@@ -63,7 +63,7 @@ namespace CodeLibrary.Utilities
             {
                 object value = field.GetValue(null);
                 List<string> list = value as List<string>;
-                root.Add(new XElement(field.Name, list == null ? value : (object)list.Select(item => new XElement("Item", item))));
+                root.Add(new XElement(field.Name, list == null ? value : list.Select(item => new XElement("Item", item))));
             }
             root.Save(ConfigFile);
         }
@@ -86,7 +86,7 @@ namespace CodeLibrary.Utilities
                     XElement element = root.Element(field.Name);
                     if (element == null) continue;
                     values[field] = field.FieldType == typeof(List<string>)
-                        ? (object)element.Elements().Select(item => item.Value).ToList()
+                        ? element.Elements().Select(item => item.Value).ToList()
                         : Convert.ChangeType(element.Value, field.FieldType);
                 }
                 foreach (KeyValuePair<FieldInfo, object> pair in values)

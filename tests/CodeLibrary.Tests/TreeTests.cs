@@ -125,7 +125,7 @@ namespace CodeLibrary.Tests
             TNode f2 = TestHelper.Find(rNode, "F2");
             tree.SelectedNode = TestHelper.Find(rNode, "A");
 
-            tree.NewNode(3, 1);
+            tree.NewNode(3, emNodeType.File);
 
             TNode node = Assert.IsType<TNode>(tree.SelectedNode);
             Assert.Same(f2, node.Parent);
@@ -139,11 +139,11 @@ namespace CodeLibrary.Tests
         [Fact]
         public void NewFolderGoesUnderTheSelectedDataBaseAndNeedsASelection()
         {
-            List<string> messages = TestHelper.Answer(() => tree.NewNode(1, 0));
+            List<string> messages = TestHelper.Answer(() => tree.NewNode(1, emNodeType.Floder));
             Assert.Equal(new[] { "请先选择数据库或文件夹!" }, messages);
 
             TRootNode rNode = tree.AddDataBase(TestHelper.MakeDataBase().DataBasePath, false);
-            tree.NewNode(1, 0);
+            tree.NewNode(1, emNodeType.Floder);
 
             TNode node = (TNode)tree.SelectedNode;
             Assert.Same(rNode, node.Parent);
